@@ -1,0 +1,21 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Level
+{
+    public GameObject Character, CharacterHand;
+}
+
+public class GamePlayController : MonoBehaviour
+{
+    public GameObject ThirdPerson;
+    public Level[] Levels;
+    public int currentLevel;
+
+    public void LevelComplete()
+    {
+        Debug.Log("Level " + currentLevel + " complete");
+        if (currentLevel < Levels.Length - 1)
+            currentLevel++;
+    }
+}
