@@ -14,7 +14,6 @@ public class GamePlayController : MonoBehaviour
 
     public void LevelComplete()
     {
-        Debug.Log("Level " + currentLevel + " complete");
         if (currentLevel < Levels.Length - 1)
             currentLevel++;
     }

@@ -25,11 +25,11 @@ public class TakeItem : MonoBehaviour {
 	void OnTriggerEnter(Collider other){
 		if(other.gameObject.CompareTag("Player")){
 			transform.LookAt (gpController.ThirdPerson.transform);
+			DialogBox.SetActive (true);
 			if (isItemRecieved == true) {
 				Dialog.text = ThanksText;
 			} else {
 				//Show Dialog to take item
-				DialogBox.SetActive (true);
 				Dialog.text = HelpText;
 			}
 
@@ -47,7 +47,7 @@ public class TakeItem : MonoBehaviour {
 	public void GiveItem(){
 		
 		//Check if Character has any Item in hand
-		if (gpController.Levels [gpController.currentLevel].CharacterHand.transform.childCount > 0) {
+		if (!isItemRecieved && gpController.Levels [gpController.currentLevel].CharacterHand.transform.childCount > 0) {
 			
 			//Stop Player Movement
 			gpController.ThirdPerson.GetComponent<Animator> ().enabled = false;

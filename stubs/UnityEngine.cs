@@ -97,7 +97,6 @@ public static class Time
     public static float time;
     internal static readonly List<(float at, Action call)> invokes = [];
 
-    // The stand-in's own frame loop.
     public static void Step(float seconds)
     {
         for (var end = time + seconds - deltaTime / 2; time < end;)

@@ -43,6 +43,8 @@ public class Tests
         if (!held)
             scene.Controller.Levels[0].CharacterHand.transform.GetChild(0).SetParent(null);
         scene.Trigger("OnTriggerEnter", boy);
+        scene.Trigger("OnTriggerExit", boy);
+        scene.Trigger("OnTriggerEnter", boy);
         Assert.Equal((45f, true, boy.HelpText), (boy.transform.localRotation.eulerAngles.y, boy.DialogBox.activeSelf, boy.Dialog.text));
         Time.Step(1.35f);
         Assert.Equal((!held, held, held, held, held ? 1 : 0), (scene.Player.GetComponent<Animator>().enabled, scene.Player.GetComponent<Rigidbody>().isKinematic,
