@@ -35,7 +35,7 @@ public class CollectCoin : MonoBehaviour
     }
     void AddCoin()
     {
-        FindObjectOfType<GameplayManager>().GetComponent<GameplayManager>().CoinCollected();
+        FindObjectOfType<GameplayManager>().CoinCollected();
     }
     private void OnTriggerEnter(Collider col)
     {
