@@ -13,12 +13,12 @@ public class CollectCoin : MonoBehaviour
     /// </summary>
     void DestroyCompletely()
     {
-        Destroy(gameObject.transform.parent.gameObject);
+        Destroy(transform.parent.gameObject);
     }
     void SleepCoin()
     {
         Debug.Log("Sleep");
-        gameObject.transform.parent.gameObject.SetActive(false);
+        transform.parent.gameObject.SetActive(false);
 
 
     }
@@ -31,7 +31,7 @@ public class CollectCoin : MonoBehaviour
     void AwakeAgain()
     {
         Debug.Log("Awake");
-        gameObject.transform.parent.gameObject.SetActive(true);
+        transform.parent.gameObject.SetActive(true);
     }
     void AddCoin()
     {

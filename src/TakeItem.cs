@@ -55,7 +55,7 @@ public class TakeItem : MonoBehaviour {
 			gpController.ThirdPerson.GetComponent<Rigidbody> ().isKinematic = true;
 
 			//Start Animation for Character and this BOY
-			gpController.ThirdPerson.transform.LookAt (this.gameObject.transform);
+			gpController.ThirdPerson.transform.LookAt (transform);
 			gpController.Levels [gpController.currentLevel].Character.GetComponent<Animator> ().SetBool ("GiveItem", true);
 			this.GetComponent<Animator> ().SetBool ("TakeItem", true);
 			isItemRecieved = true;
