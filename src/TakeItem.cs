@@ -26,7 +26,7 @@ public class TakeItem : MonoBehaviour {
 		if(other.gameObject.CompareTag("Player")){
 			transform.LookAt (gpController.ThirdPerson.transform);
 			DialogBox.SetActive (true);
-			if (isItemRecieved == true) {
+			if (isItemRecieved) {
 				Dialog.text = ThanksText;
 			} else {
 				//Show Dialog to take item
