@@ -21,20 +21,20 @@ public class DestinationPoint : MonoBehaviour
         {
             Debug.Log("Pakistan");
             // A missing key reads as 0, and any level other than 1, 2 or 3 opens no panel.
-            int x = PlayerPrefs.GetInt("SelectedLevel");
-            Debug.Log("Pakistan" + x);
+            int selectedLevel = PlayerPrefs.GetInt("SelectedLevel");
+            Debug.Log("Pakistan" + selectedLevel);
 
-            if (x == 1)
+            if (selectedLevel == 1)
             {
                 Debug.Log("AP chuss ho");
                 QuestionDialogue.SetActive(true);
             }
-            else if(x == 2)
+            else if(selectedLevel == 2)
             {
                 PetPurchase.SetActive(true);
             }
 
-            else if (x == 3)
+            else if (selectedLevel == 3)
             {
 
                 GoldCanvas.SetActive(true);
